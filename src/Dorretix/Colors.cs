@@ -206,8 +206,22 @@ namespace Dorretix {
             }
         }
 
+        /// <summary>
+        /// Reads "#RRGGBB" as an opaque colour and "#AARRGGBB" with alpha first. The '#' is
+        /// optional, and any other length gives magenta.
+        /// </summary>
         public static Color HexToRGB(string color) {
-            return Color.magenta;
+            string hex = color.StartsWith("#") ? color.Substring(1) : color;
+            if (hex.Length != 6 && hex.Length != 8)
+                return Color.magenta;
+
+            float[] channels = new float[4];
+            for (int i = 0; i < hex.Length / 2; i++)
+                channels[i] = (HexToInt(hex[2 * i]) * 16 + HexToInt(hex[2 * i + 1])) / 255.0f;
+
+            if (hex.Length == 6)
+                return new Color(channels[0], channels[1], channels[2]);
+            return new Color(channels[1], channels[2], channels[3], channels[0]);
         }
 
         /// <summary>
