@@ -49,8 +49,7 @@ namespace Dorretix
         public void Initialize(T animation, AnimationClip clip)
         {
             m_Animation = animation;
-            string stringAnimationName = Enum.GetName(typeof(T), m_Animation);
-            m_NameHash = Animator.StringToHash(stringAnimationName);
+            m_NameHash = Animator.StringToHash(Enum.GetName(typeof(T), m_Animation));
             // Max(0, …) keeps a valid count non-negative, leaving -1 to mark invalid entries only.
             m_TotalFrames = Mathf.Max(0, clip.GetFrameCount());
             m_Length = clip.length;

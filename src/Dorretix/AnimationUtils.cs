@@ -40,7 +40,7 @@ namespace Dorretix {
         /// throwing.
         /// </summary>
         public static float GetNormalizedTimeForFrame(int totalFrames, int frameNumber) {
-            return ((float)frameNumber / (float)totalFrames) + kMinAnimationTime;
+            return ((float)frameNumber / totalFrames) + kMinAnimationTime;
         }
     }
 }
