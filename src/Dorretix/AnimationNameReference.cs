@@ -12,10 +12,10 @@ namespace Dorretix {
         public int AnimationHash;
 
         /// <summary>
-        /// A hash of 0 means no animation is set, the same value as AnimationUtils.INVALID_HASH.
+        /// A hash of AnimationUtils.INVALID_HASH (0) means no animation is set.
         /// </summary>
         public bool IsValid() {
-            return AnimationHash != 0;
+            return AnimationHash != AnimationUtils.INVALID_HASH;
         }
     }
 }
